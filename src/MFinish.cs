@@ -16,6 +16,7 @@ public class MFinish : MScene {
 		getButton("MenuButton").onClick = (MButton a)=>
 		{
 			getSound("UpSnd").play();
+			Time.timeScale = 1;
 			Application.LoadLevel("Menu");
 		};
 		getButton("Resume").onDown = (MButton a)=>
@@ -37,7 +38,7 @@ public class MFinish : MScene {
 		getButton("Replay").onClick = (MButton a)=>
 		{
 			getSound("UpSnd").play();
-			// Menu and Replay load their scenes without resetting timeScale.
+			Time.timeScale = 1;
 			Application.LoadLevel("Game");
 		};
 		distribToLayer();

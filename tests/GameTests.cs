@@ -21,4 +21,20 @@ public class GameTests {
 		Assert.False(game.magnite);
 		Assert.Equal("1", Frame("BonusAS"));
 	}
+
+	[Theory]
+	[InlineData("MenuButton", "Menu")]
+	[InlineData("Resume", "Levels")]
+	[InlineData("Replay", "Game")]
+	public void FinishScreen (string button, string level) {
+		game.Complete(true, 3);
+		Run(0.1f);
+		Assert.Equal(0.5f, ((SpriteRenderer)Find("Back").renderer).color.a);
+		Assert.Equal("ui", Find("Result").renderer.sortingLayerName);
+		AudioSource down = Find("DownSnd").GetComponent<AudioSource>(), up = Find("UpSnd").GetComponent<AudioSource>();
+		Input("click " + button);
+		Assert.True(down.isPlaying && up.isPlaying);
+		Assert.Equal(level, Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
+	}
 }
