@@ -12,19 +12,19 @@ public static class Example {
 		return g;
 	}
 
-	static void Frames (GameObject g, int count) {
-		g.GetComponent<MAnimatedSprite>().frames = Enumerable.Range(1, count).Select(i => new Sprite { name = "" + i }).ToArray();
+	static MAnimatedSprite Frames (GameObject g, int count) {
+		MAnimatedSprite s = g.GetComponent<MAnimatedSprite>();
+		s.frames = Enumerable.Range(1, count).Select(i => new Sprite { name = "" + i }).ToArray();
+		return s;
 	}
 
 	public static Game Build () {
 		Application.LoadLevel("Game");
 		Time.timeScale = 1;
 		MApplication.instance.profile = new MApplication.Profile { magnite = 2, potion = 1 };
-		Camera camera = Make("Main Camera", 0, 0, "Camera Game").GetComponent<Camera>();
-		camera.orthographicSize = 5;
-		camera.aspect = 0.6f;
+		Make("Main Camera", 0, 0, "Camera Game").GetComponent<Camera>().aspect = 0.6f;
 		Frames(Make("player", 0, 2, "SpriteRenderer MAnimatedSprite"), 1);
-		Frames(Make("BonusAS", 2, 4, "SpriteRenderer MAnimatedSprite"), 3);
+		Frames(Make("BonusAS", 2, 4, "SpriteRenderer MAnimatedSprite"), 3).gotoAndStop(1);
 		Make("Background", 0, 0, "SpriteRenderer MSprite MyBacScript");
 		GameObject ground = Make("Ground", 0, 0, "SpriteRenderer GroundScrolling");
 		ground.SetActive(false);
@@ -36,7 +36,7 @@ public static class Example {
 		Frames(Make("Enemy2", 2, 1, "SpriteRenderer EnemyAS"), 2);
 		foreach (string s in new[] { "SoundBoom", "SoundMagnite", "SoundBonusPole", "DownSnd", "UpSnd" })
 			Make(s, 0, 0, "AudioSource MSound");
-		Game game = camera.GetComponent<Game>();
+		Game game = Camera.main.GetComponent<Game>();
 		game.magniteButton = Make("Magnite", -2, 4.5f, "SpriteRenderer MButton MagniteScript");
 		game.potionButton = Make("Potion", -1, 4.5f, "SpriteRenderer MButton PotionScript");
 		Make("Coins", 0, 4.5f, "MeshRenderer LabelUpUi RecountCoint");

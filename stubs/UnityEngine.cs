@@ -10,7 +10,7 @@ public class Object {
 	public string name { get; set; }
 	public static void Destroy(Object obj) => ((GameObject)obj).destroyed = true;
 	public static T FindObjectOfType<T>() where T : Object => GameObject.live.OfType<T>().FirstOrDefault();
-	// The original stands for a prefab: the copy is active whatever the original is.
+	// The original stands for a prefab; the copy is active.
 	public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
 		GameObject g = new GameObject(original.name + "(Clone)");
 		g.components = ((GameObject)original).components.Select(c => (Component)c.MemberwiseClone()).ToList();
@@ -77,7 +77,7 @@ public class MonoBehaviour : Behaviour {
 	}
 }
 
-// Runs one frame; nothing is drawn or heard.
+// Runs one frame.
 public static class Engine {
 	public static void Frame(float seconds) {
 		Time.deltaTime = seconds * Time.timeScale;
@@ -101,7 +101,7 @@ public class Transform : Component {
 
 public class Camera : Behaviour {
 	public static Camera main => FindObjectOfType<Camera>();
-	public float orthographicSize { get; set; }
+	public float orthographicSize { get; set; } = 5;
 	public float aspect { get; set; }
 }
 
