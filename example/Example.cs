@@ -61,7 +61,7 @@ public static class Example {
 		string[] w = line.Split(' ');
 		GameObject g = GameObject.Find(w.Last());
 		if (w[0] == "run") Run(float.Parse(w[1]));
-		else if (g == null) return "no object " + w.Last();
+		else if (g == null || g.renderer?.enabled == false) return "no object " + w.Last();
 		else if (w[0] == "click") { g.SendMessage("OnMouseDown"); g.SendMessage("OnMouseUpAsButton"); }
 		else if (w[0] == "hit") g.SendMessage("OnCollisionEnter2D", new Collision2D());
 		Game game = Object.FindObjectOfType<Game>();

@@ -1,4 +1,4 @@
-// A plain stand-in of the Unity engine, which can't be had here: what src/ and example/ call, in Unity's shapes.
+// A plain stand-in of the Unity engine, which can't be had here: what src/ and example/ call.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,7 +68,7 @@ public class MonoBehaviour : Behaviour {
 		foreach (IEnumerator e in routines.ToArray())
 			if (!(e.Current is WaitForSeconds w && (w.left -= Time.deltaTime) > 0) && !e.MoveNext()) routines.Remove(e);
 	}
-	// As in Unity: the most derived method of that name, private or not.
+	// As Unity: the most derived method, private or not.
 	internal void Call(string methodName, object value = null) {
 		for (System.Type t = GetType(); t != typeof(MonoBehaviour); t = t.BaseType) {
 			var m = t.GetMethod(methodName, Instance | Public | NonPublic | DeclaredOnly);
