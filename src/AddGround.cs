@@ -18,7 +18,7 @@ public class AddGround : MonoBehaviour {
 		// current rotation.
 		if(counter==30/Camera.main.GetComponent<Game>().scrollSpeed){
 			counter = 0;
-			GameObject go = Instantiate(ground,gameObject.transform.position, Quaternion.Euler(0,0,GameObject.Find("player").GetComponent<MSprite>().rotation)) as GameObject;
+			Instantiate(ground,gameObject.transform.position, Quaternion.Euler(0,0,GameObject.Find("player").GetComponent<MSprite>().rotation));
 		}
 	}
 

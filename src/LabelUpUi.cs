@@ -9,8 +9,8 @@ public class LabelUpUi : MLabel {
 	/// Sorting order and layer come from the inspector so the label draws above game sprites.
 	/// </summary>
 	void Start () {
-	 ((MeshRenderer)GetComponent<MeshRenderer>()).sortingOrder = order;
-	 ((Renderer)GetComponent<MeshRenderer>()).sortingLayerID = layer;
+	 GetComponent<MeshRenderer>().sortingOrder = order;
+	 GetComponent<MeshRenderer>().sortingLayerID = layer;
 	}
 	
 	// Update is called once per frame

@@ -6,9 +6,8 @@ public class MFinish : MScene {
 	protected override void InitGui()
 	{
 		base.InitGui();
-		MSprite b= (MSprite)back.GetComponent(typeof(MSprite));
 		// The background is half transparent so the game behind stays visible.
-		b.alpha = 0.5f;
+		back.GetComponent<MSprite>().alpha = 0.5f;
 		getButton("MenuButton").onDown = (MButton a)=>
 		{
 			getSound("DownSnd").play();

@@ -39,7 +39,6 @@ public class GameObject : Object {
 		return c;
 	}
 	public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-	public Component GetComponent(System.Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 	public static GameObject Find(string name) => scene.FirstOrDefault(g => g.active && g.name == name);
 	public void SendMessage(string methodName, object value = null) {
 		foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToArray()) b.Call(methodName, value);
