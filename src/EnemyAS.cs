@@ -3,7 +3,6 @@ using UnityEngine;
 public class EnemyAS : MAnimatedSprite {
 
 
-	private int random;
 	private float speedY;
 	private float speedX;
 	private bool flagForDestroy;
@@ -11,8 +10,7 @@ public class EnemyAS : MAnimatedSprite {
 	protected override void  Start () {
 		base.Start();
 		// Random.Range with ints excludes the upper bound, so the frame is 1 or 2.
-		random = Random.Range(1, 3);
-     	gotoAndStop(random);
+		gotoAndStop(Random.Range(1, 3));
 		// speedX is never set here, so it stays zero and the sprite is not flipped unless a
 		// subclass or reflection sets it.
 		if(speedX > 0)//if ship has move to right

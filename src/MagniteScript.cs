@@ -11,8 +11,7 @@ public class MagniteScript : MonoBehaviour {
     		// Only one power-up can run at a time, since neither the magnet nor the shield may
     		// already be active.
     		if(!Camera.main.GetComponent<Game>().forceFild && !Camera.main.GetComponent<Game>().magnite){
-    		GameObject go = GameObject.Find("BonusAS");
-			MAnimatedSprite AS= go.GetComponent<MAnimatedSprite>();
+			MAnimatedSprite AS= GameObject.Find("BonusAS").GetComponent<MAnimatedSprite>();
     		GameObject.Find("SoundMagnite").GetComponent<MSound>().play();
     		AS.gotoAndStop(2);
     		Camera.main.GetComponent<Game>().magnite = true;

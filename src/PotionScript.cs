@@ -8,8 +8,7 @@ public class PotionScript : MonoBehaviour {
 		gameObject.GetComponent<MButton>().onClick = (MButton a) => 
     	{
     		if(!Camera.main.GetComponent<Game>().forceFild && !Camera.main.GetComponent<Game>().magnite){
-    		GameObject go = GameObject.Find("BonusAS");
-			MAnimatedSprite AS= go.GetComponent<MAnimatedSprite>();
+			MAnimatedSprite AS= GameObject.Find("BonusAS").GetComponent<MAnimatedSprite>();
     		GameObject.Find("SoundBonusPole").GetComponent<MSound>().play();
     		AS.gotoAndStop(3);
     		Camera.main.GetComponent<Game>().forceFild = true;

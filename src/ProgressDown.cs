@@ -27,7 +27,6 @@ public class ProgressDown : MonoBehaviour {
 		// Reaching the bottom edge completes the level and removes the marker so it fires only
 		// once.
 		if(p.y<=tmp.transform.position.y-_height/2){
-			int sum = 0;
 			Camera.main.GetComponent<Game>().Complete(true, 3);
 			Destroy(gameObject);
 		}
