@@ -15,7 +15,7 @@ public class MagniteScript : MonoBehaviour {
     		GameObject.Find("SoundMagnite").GetComponent<MSound>().play();
     		AS.gotoAndStop(2);
     		Camera.main.GetComponent<Game>().magnite = true;
-    		StartCoroutine(MyMethod(AS));
+    		StartCoroutine(EndMagnet(AS));
     		// One magnet is taken from the profile; checkButton then updates the buttons from the
     		// new count.
     		MApplication.instance.profile.magnite--;
@@ -24,7 +24,7 @@ public class MagniteScript : MonoBehaviour {
 		};
 	}
 	
-	IEnumerator MyMethod(MAnimatedSprite AS) {
+	IEnumerator EndMagnet(MAnimatedSprite AS) {
 		// The magnet lasts seven seconds of scaled time, so pausing with timeScale zero also
 		// pauses it.
 		yield return new WaitForSeconds(7f);

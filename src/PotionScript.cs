@@ -12,7 +12,7 @@ public class PotionScript : MonoBehaviour {
     		GameObject.Find("SoundBonusPole").GetComponent<MSound>().play();
     		AS.gotoAndStop(3);
     		Camera.main.GetComponent<Game>().forceFild = true;
-    		StartCoroutine(MyMethod(AS));
+    		StartCoroutine(EndShield(AS));
     		// One potion is used from the profile and the buttons are refreshed to match.
     		MApplication.instance.profile.potion--;
 			Camera.main.GetComponent<Game>().checkButton();
@@ -20,7 +20,7 @@ public class PotionScript : MonoBehaviour {
 		};
 	}
 	
-	IEnumerator MyMethod(MAnimatedSprite AS) {
+	IEnumerator EndShield(MAnimatedSprite AS) {
 		// The shield runs seven seconds of scaled time, then the bonus icon goes back to frame 1.
 		yield return new WaitForSeconds(7f);
 		AS.gotoAndStop(1);

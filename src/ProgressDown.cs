@@ -4,11 +4,11 @@ public class ProgressDown : MonoBehaviour {
 	private float _height;
 	public int timeFly = 90;
 	private float finish;
-	private MSprite tmp;
+	private MSprite bar;
 	// Use this for initialization
 	void Start () {
-		tmp = transform.parent.GetComponent<MSprite>();
-		_height = tmp.height;
+		bar = transform.parent.GetComponent<MSprite>();
+		_height = bar.height;
 		Vector3 p = transform.position;
 		// The marker starts at the top edge of the parent bar.
 		p.y += _height/2;
@@ -23,10 +23,10 @@ public class ProgressDown : MonoBehaviour {
 		p.y -= _height/timeFly*Time.deltaTime;
 		transform.position = p;	
 		Debug.Log(p.y);
-		Debug.Log(tmp.transform.position.y-finish);
+		Debug.Log(bar.transform.position.y-finish);
 		// Reaching the bottom edge completes the level and removes the marker so it fires only
 		// once.
-		if(p.y<=tmp.transform.position.y-_height/2){
+		if(p.y<=bar.transform.position.y-_height/2){
 			Camera.main.GetComponent<Game>().Complete(true, 3);
 			Destroy(gameObject);
 		}
